@@ -38,7 +38,7 @@ public class InfoService
     private static DefaultData? GetDefaultData()
     {
         // If the resource is missing, the stream is null and Deserialize throws.
-        var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("QuabeTia.WitsConfig.json");
+        using var stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("QuabeTia.WitsConfig.json");
 
         // Value types may be given as camel-case names or as integers.
         var options = new JsonSerializerOptions
