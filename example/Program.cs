@@ -1,11 +1,11 @@
 using QuabeTia;
 
-// Record 2 holds the bit depth too: copy the default item and change the copy's record.
-var bitDepth = new InfoService().ItemInfoStore.GetOrDefault((1, 8))!;
-var depthBased = new ItemInfo(bitDepth) { RecordId = 2 };
+// The defaults from src/WitsConfig.json, with one custom record appended.
+var service = new InfoService(customRecords: [new RecordInfo { RecordId = 90, Name = "Custom Mud Log" }]);
 
-// The defaults from src/WitsConfig.json, with one custom item and one custom record appended.
-var service = new InfoService([depthBased], [new RecordInfo { RecordId = 90, Name = "Custom Mud Log" }]);
+// Record 2 holds the bit depth too: copy the default item and change the copy's record.
+var bitDepth = service.ItemInfoStore.GetOrDefault((1, 8))!;
+service.ItemInfoStore.Add([new ItemInfo(bitDepth) { RecordId = 2 }]);
 
 foreach (var record in service.RecordInfoStore.Get())
     Console.WriteLine($"record {record.RecordId}: {record.Name}");
