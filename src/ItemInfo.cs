@@ -33,17 +33,17 @@ public class ItemInfo
     /// Copies every field so the copy can be changed without touching the source; strings are
     /// immutable, so sharing them is harmless.
     /// </summary>
-    public ItemInfo(ItemInfo parametrInfo)
+    public ItemInfo(ItemInfo source)
     {
-        RecordId = parametrInfo.RecordId;
-        ItemId = parametrInfo.ItemId;
-        ShortMnemonic = parametrInfo.ShortMnemonic;
-        LongMnemonic = parametrInfo.LongMnemonic;
-        Description = parametrInfo.Description;
-        Description2 = parametrInfo.Description2;
-        MetricUnits = parametrInfo.MetricUnits;
-        FPSUnits = parametrInfo.FPSUnits;
-        ValueType = parametrInfo.ValueType;
-        Length = parametrInfo.Length;
+        RecordId = source.RecordId;
+        ItemId = source.ItemId;
+        ShortMnemonic = source.ShortMnemonic;
+        LongMnemonic = source.LongMnemonic;
+        Description = source.Description;
+        Description2 = source.Description2;
+        MetricUnits = source.MetricUnits;
+        FPSUnits = source.FPSUnits;
+        ValueType = source.ValueType;
+        Length = source.Length;
     }
 }
