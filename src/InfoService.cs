@@ -45,8 +45,7 @@ public class InfoService
         {
             Converters = { new JsonStringEnumConverter(JsonNamingPolicy.CamelCase, allowIntegerValues: true) }
         };
-        var data = JsonSerializer.Deserialize<DefaultData>(stream!, options);
-        return data;
+        return JsonSerializer.Deserialize<DefaultData>(stream!, options);
     }
 
     private class DefaultData
